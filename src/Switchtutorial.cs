@@ -1,0 +1,81 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+/// <summary>
+/// Tutorial toggle backed by "First Play", where 0 means the tutorial shows, so the lit state is
+/// the inverse of the stored flag.
+/// </summary>
+[Serializable]
+public class Switchtutorial : MonoBehaviour
+{
+	public int on;
+
+	[SerializeField]
+	public GameObject button;
+
+	[SerializeField]
+	public GameObject switcher;
+
+	public virtual void Start()
+	{
+		// Default 0 keeps the tutorial on for players who have never saved.
+		on = PlayerPrefs.GetInt("First Play", 0);
+		if (on == 1)
+		{
+			((SpriteRenderer)button.GetComponent(typeof(SpriteRenderer))).color = new Color(0.48f, 0.48f, 0.48f);
+			float x = 4.91f;
+			Vector3 position = switcher.transform.position;
+			float num;
+			position.x = num = x;
+			Vector3 vector;
+			switcher.transform.position = vector = position;
+		}
+		else if (on == 0)
+		{
+			((SpriteRenderer)button.GetComponent(typeof(SpriteRenderer))).color = new Color(0.98f, 0.18f, 0.23f);
+			float x2 = 6.52f;
+			Vector3 position2 = switcher.transform.position;
+			float num2;
+			position2.x = num2 = x2;
+			Vector3 vector2;
+			switcher.transform.position = vector2 = position2;
+		}
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnMouseDown()
+	{
+		// Turning the tutorial off or on writes the same value to "Show powerups" so both hints
+		// stay in step.
+		if (on == 0)
+		{
+			((SpriteRenderer)button.GetComponent(typeof(SpriteRenderer))).color = new Color(0.48f, 0.48f, 0.48f);
+			float x = 4.91f;
+			Vector3 position = switcher.transform.position;
+			float num;
+			position.x = num = x;
+			Vector3 vector;
+			switcher.transform.position = vector = position;
+			on = 1;
+			PlayerPrefs.SetInt("First Play", on);
+			PlayerPrefs.SetInt("Show powerups", on);
+		}
+		else if (on == 1)
+		{
+			((SpriteRenderer)button.GetComponent(typeof(SpriteRenderer))).color = new Color(0.98f, 0.18f, 0.23f);
+			float x2 = 6.52f;
+			Vector3 position2 = switcher.transform.position;
+			float num2;
+			position2.x = num2 = x2;
+			Vector3 vector2;
+			switcher.transform.position = vector2 = position2;
+			on = 0;
+			PlayerPrefs.SetInt("First Play", on);
+			PlayerPrefs.SetInt("Show powerups", on);
+		}
+	}
+}

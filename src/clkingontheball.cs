@@ -1,0 +1,209 @@
+using System;
+using System.Collections;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+/// <summary>
+/// Handles taps on a ball and drives power-up timing and the shared score statistics.
+/// </summary>
+[Serializable]
+public class clkingontheball : MonoBehaviour
+{
+	public float red;
+
+	public float other;
+
+	[SerializeField]
+	public Score Score;
+
+	/// <summary>
+	/// The static fields are shared by every ball and other scripts, and keep their values across
+	/// scene loads.
+	/// </summary>
+	[NonSerialized]
+	public static int stagescore;
+
+	[NonSerialized]
+	public static bool Lose;
+
+	[SerializeField]
+	public b Refresh;
+
+	[NonSerialized]
+	public static int check;
+
+	[NonSerialized]
+	public static int lifetimescore;
+
+	[NonSerialized]
+	public static int lifetimenegativescore;
+
+	[NonSerialized]
+	public static int powerup;
+
+	[NonSerialized]
+	public static int PP;
+
+	[SerializeField]
+	public GameObject powerup2;
+
+	[SerializeField]
+	public PowerUps powerup3;
+
+	[SerializeField]
+	public timecontrol TimeControl;
+
+	[NonSerialized]
+	public static int statsclicked;
+
+	[NonSerialized]
+	public static int statsred;
+
+	[NonSerialized]
+	public static int statswrong;
+
+	[SerializeField]
+	public GameObject reds;
+
+	[SerializeField]
+	public GameObject others;
+
+	/// <summary>
+	/// Power-up multiplier starts at 1; lifetime counters resume from saved values.
+	/// </summary>
+	public virtual void Start()
+	{
+		powerup = 1;
+		lifetimescore = PlayerPrefs.GetInt("Life time score", 0);
+		lifetimenegativescore = PlayerPrefs.GetInt("Life time negative score", 0);
+		check = 0;
+	}
+
+	public virtual void Update()
+	{
+		stagescore = this.Score.stageScore;
+		// check is 1 while the score is zero or below, read elsewhere to detect the end of a
+		// stage.
+		if (this.Score.score <= 0)
+		{
+			check = 1;
+		}
+		else if (this.Score.score > 0)
+		{
+			check = 0;
+		}
+		powerup3.time1 = (int)(Time.time - powerup3.startime);
+		// While the freeze is active the countdown limit grows by a quarter of each frame's time,
+		// which slows the clock.
+		if (powerup3.frezetime == 1)
+		{
+			TimeControl.time2 = TimeControl.time2 + Time.deltaTime / 4f;
+		}
+		// These coroutines start every frame; while their conditions hold, several copies overlap
+		// and each later resets state.
+		StartCoroutine(Pu());
+		StartCoroutine(P2());
+		StartCoroutine(P3());
+	}
+
+	public virtual void OnMouseDown()
+	{
+		statsclicked++;
+		powerup2.SetActive(false);
+		// A red ball lowers the score by the power-up multiplier, for example 2 while it is
+		// doubled, while another ball adds one point and one heart.
+		if (red == 1f && other == 0f)
+		{
+			((AudioSource)reds.GetComponent(typeof(AudioSource))).Play();
+			this.Score.score = this.Score.score - powerup;
+			this.Refresh.Refresh();
+			lifetimescore++;
+			statsred++;
+		}
+		else if (other == 1f && red == 0f)
+		{
+			((AudioSource)others.GetComponent(typeof(AudioSource))).Play();
+			this.Score.score = this.Score.score + 1;
+			this.Score.hearts = this.Score.hearts + 1;
+			print(RuntimeServices.op_Addition("Heart: ", this.Score.hearts));
+			this.Refresh.Refresh();
+			lifetimenegativescore++;
+			statswrong++;
+		}
+	}
+
+	/// <summary>
+	/// A doubled multiplier lasts five seconds, then the icon dims and the multiplier returns to 1.
+	/// </summary>
+	public virtual IEnumerator Pu()
+	{
+		if (powerup == 2)
+		{
+			powerup2.SetActive(false);
+			yield return new WaitForSeconds(5);
+			float num = 0.39f;
+			Color color = ((SpriteRenderer)powerup3.go1.GetComponent(typeof(SpriteRenderer))).color;
+			float num2;
+			color.a = num2 = num;
+			Color color2;
+			((SpriteRenderer)powerup3.go1.GetComponent(typeof(SpriteRenderer))).color = color2 = color;
+			powerup = 1;
+		}
+	}
+
+	/// <summary>
+	/// Power-up 2 freezes the countdown for three seconds while its icon is shown at full alpha.
+	/// </summary>
+	public virtual IEnumerator P2()
+	{
+		if (PowerUps.Randompu == 2 && powerup3.clicked == 1)
+		{
+			int num = 1;
+			Color color = ((SpriteRenderer)powerup3.go3.GetComponent(typeof(SpriteRenderer))).color;
+			float num2;
+			color.a = num2 = num;
+			Color color2;
+			((SpriteRenderer)powerup3.go3.GetComponent(typeof(SpriteRenderer))).color = color2 = color;
+			powerup3.frezetime = 1;
+			yield return new WaitForSeconds(3);
+			float num3 = 0.39f;
+			Color color3 = ((SpriteRenderer)powerup3.go3.GetComponent(typeof(SpriteRenderer))).color;
+			float num4;
+			color3.a = num4 = num3;
+			Color color4;
+			((SpriteRenderer)powerup3.go3.GetComponent(typeof(SpriteRenderer))).color = color4 = color3;
+			powerup3.frezetime = 0;
+			powerup3.clicked = 0;
+			powerup2.SetActive(false);
+		}
+	}
+
+	/// <summary>
+	/// PP latches power-up 1 so its two-second display continues even after clicked is cleared.
+	/// </summary>
+	public virtual IEnumerator P3()
+	{
+		if (PowerUps.Randompu == 1 && powerup3.clicked == 1)
+		{
+			PP = 1;
+		}
+		if (PP == 1)
+		{
+			int num = 1;
+			Color color = ((SpriteRenderer)powerup3.go2.GetComponent(typeof(SpriteRenderer))).color;
+			float num2;
+			color.a = num2 = num;
+			Color color2;
+			((SpriteRenderer)powerup3.go2.GetComponent(typeof(SpriteRenderer))).color = color2 = color;
+			yield return new WaitForSeconds(2);
+			powerup3.clicked = 0;
+			float num3 = 0.39f;
+			Color color3 = ((SpriteRenderer)powerup3.go2.GetComponent(typeof(SpriteRenderer))).color;
+			float num4;
+			color3.a = num4 = num3;
+			Color color4;
+			((SpriteRenderer)powerup3.go2.GetComponent(typeof(SpriteRenderer))).color = color4 = color3;
+			PP = 0;
+		}
+	}
+}
