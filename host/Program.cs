@@ -255,6 +255,7 @@ public static class Program
 		var fade = Add<Animation>("fade").gameObject;
 		var adscreen = Make("ad screen", active: false);
 		var gameover = Make("game over", active: false);
+		Add<Watchad>("watch", adscreen);
 		var skip = Add<loadscene>("skip", adscreen);
 		skip.gameover = true;
 		(skip.AdScreen, skip.GameoverScreen, skip.timee) = (adscreen, gameover, clock);
