@@ -249,7 +249,7 @@ public static class Program
 		Add<Pause>("pause").Pausemenu = pausemenu;
 		var resume = Add<Pause>("resume", pausemenu);
 		(resume.back, resume.Pausemenu) = (1, pausemenu);
-		Add<Pause>("quit", pausemenu).back = 2;
+		Add<Pause>("menu", pausemenu).back = 2;
 		Add<back>("back").pause = pausemenu;
 
 		var fade = Add<Animation>("fade").gameObject;

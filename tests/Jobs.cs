@@ -261,7 +261,7 @@ public class Jobs
 		Escape();
 		Assert.Equal((false, 1f), (Find("pause menu") != null, Time.timeScale));
 		Tap("pause");
-		Tap("quit");
+		Tap("menu");
 		Assert.Equal("Scenes/0", Engine.Scene);
 	}
 
