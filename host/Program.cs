@@ -121,6 +121,7 @@ public static class Program
 		settings.fade = fade;
 
 		var panel = Make("stats panel", active: false);
+		// Stats sits on the button that stays shown, since its Start restores time at the menu's load.
 		var stats = Add<Stats>("stats");
 		stats.showhighestage = Add<Text>("best stage", panel);
 		stats.showlifetimescore = Add<Text>("red taps", panel);
