@@ -50,7 +50,7 @@ namespace UnityEngine
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Time.timeSinceLevelLoad += Time.deltaTime;
-			foreach (var behaviour in Behaviours().Where(b => !b.hasStarted))
+			foreach (var behaviour in Behaviours().Where(b => !b.hasStarted && b.gameObject.activeInHierarchy))
 			{
 				behaviour.hasStarted = true;
 				Send(behaviour, "Start");
