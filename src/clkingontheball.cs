@@ -68,6 +68,8 @@ public class clkingontheball : MonoBehaviour
 	[SerializeField]
 	public GameObject others;
 
+	private bool puRunning, p2Running, p3Running;
+
 	/// <summary>
 	/// Power-up multiplier starts at 1; lifetime counters resume from saved values.
 	/// </summary>
@@ -99,11 +101,11 @@ public class clkingontheball : MonoBehaviour
 		{
 			TimeControl.time2 = TimeControl.time2 + Time.deltaTime / 4f;
 		}
-		// These coroutines start every frame; while their conditions hold, several copies overlap
-		// and each later resets state.
-		StartCoroutine(Pu());
-		StartCoroutine(P2());
-		StartCoroutine(P3());
+		// Each coroutine starts again only once its running copy has ended, so that no older copy
+		// ends a later power-up early.
+		if (!puRunning) StartCoroutine(Pu());
+		if (!p2Running) StartCoroutine(P2());
+		if (!p3Running) StartCoroutine(P3());
 	}
 
 	public virtual void OnMouseDown()
@@ -139,6 +141,7 @@ public class clkingontheball : MonoBehaviour
 	{
 		if (powerup == 2)
 		{
+			puRunning = true;
 			powerup2.SetActive(false);
 			yield return new WaitForSeconds(5);
 			float num = 0.39f;
@@ -148,6 +151,7 @@ public class clkingontheball : MonoBehaviour
 			Color color2;
 			((SpriteRenderer)powerup3.go1.GetComponent(typeof(SpriteRenderer))).color = color2 = color;
 			powerup = 1;
+			puRunning = false;
 		}
 	}
 
@@ -158,6 +162,7 @@ public class clkingontheball : MonoBehaviour
 	{
 		if (PowerUps.Randompu == 2 && powerup3.clicked == 1)
 		{
+			p2Running = true;
 			int num = 1;
 			Color color = ((SpriteRenderer)powerup3.go3.GetComponent(typeof(SpriteRenderer))).color;
 			float num2;
@@ -175,6 +180,7 @@ public class clkingontheball : MonoBehaviour
 			powerup3.frezetime = 0;
 			powerup3.clicked = 0;
 			powerup2.SetActive(false);
+			p2Running = false;
 		}
 	}
 
@@ -189,6 +195,7 @@ public class clkingontheball : MonoBehaviour
 		}
 		if (PP == 1)
 		{
+			p3Running = true;
 			int num = 1;
 			Color color = ((SpriteRenderer)powerup3.go2.GetComponent(typeof(SpriteRenderer))).color;
 			float num2;
@@ -204,6 +211,7 @@ public class clkingontheball : MonoBehaviour
 			Color color4;
 			((SpriteRenderer)powerup3.go2.GetComponent(typeof(SpriteRenderer))).color = color4 = color3;
 			PP = 0;
+			p3Running = false;
 		}
 	}
 }

@@ -193,6 +193,37 @@ public class Jobs
 			seen.Add(type);
 		}
 		Assert.Equal(3, seen.Count);
+
+		// A doubling taken within five seconds of the end of the last one lasts its own five seconds.
+		var twice = false;
+		for (int i = 0; i < 50 && !twice; i++)
+		{
+			Load("Scenes/1");
+			if (TakeDouble(100))
+			{
+				Wait(5.1f);
+				twice = TakeDouble(90);
+			}
+		}
+		Assert.True(twice);
+		Wait(4.5f);
+		Assert.Equal(1, Color("double icon").a);
+	}
+
+	// Taps the red ball until a doubling shows on a ball, then takes it; a taken one waits off-screen.
+	static bool TakeDouble(int taps)
+	{
+		for (int tap = 0; tap < taps; tap++)
+		{
+			var shown = Find("powerup");
+			if (shown != null && shown.transform.position.y != 100 && shown.GetComponent<SpriteRenderer>().sprite.name == "double")
+			{
+				Tap("powerup");
+				return true;
+			}
+			Tap(RedBall());
+		}
+		return false;
 	}
 
 	static void Effect(string type, int score, float left)
