@@ -199,7 +199,7 @@ public static class Program
 		hint.tutorialscreen = powerup.tutorialsg;
 		powerup.tutorial1 = hint.gameObject;
 
-		var refresh = Add<b>("refresh");
+		var refresh = Add<Refresher>("refresh");
 		refresh.time1 = clock;
 		refresh.ChangeC = colours;
 		refresh.ChangeP = positions;
@@ -230,9 +230,9 @@ public static class Program
 		hearts.heart2 = Add<Animation>("heart2").gameObject;
 		hearts.heart3 = Add<Animation>("heart3").gameObject;
 		var pointer = Sprite("pointer", 0, 0);
-		var e = pointer.AddComponent<e>();
-		(e.ball1, e.ball2, e.ball3, e.ball4) = (balls[0], balls[1], balls[2], balls[3]);
-		(e.loc1, e.loc2, e.loc3, e.loc4) = (balls[0], balls[1], balls[2], balls[3]);
+		var pointing = pointer.AddComponent<Pointer>();
+		(pointing.ball1, pointing.ball2, pointing.ball3, pointing.ball4) = (balls[0], balls[1], balls[2], balls[3]);
+		(pointing.loc1, pointing.loc2, pointing.loc3, pointing.loc4) = (balls[0], balls[1], balls[2], balls[3]);
 		Sprite("follower", 0, 0).AddComponent<SmoothFollow>().target = pointer.transform;
 
 		var tutorial = Add<Tutorial>("tutorial");
@@ -280,9 +280,9 @@ public static class Program
 		stagestats.redc = Add<Text>("red taps", stagestats.stats);
 		stagestats.wrongc = Add<Text>("wrong taps", stagestats.stats);
 		stagestats.timeplay = Add<Text>("seconds", stagestats.stats);
-		var restart = Add<r>("restart", gameover);
+		var restart = Add<Restart>("restart", gameover);
 		(restart.scene, restart.fade) = (scene, fade);
-		var menu = Add<r>("menu", gameover);
+		var menu = Add<Restart>("menu", gameover);
 		(menu.scene, menu.fade) = ("0", fade);
 	}
 

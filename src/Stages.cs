@@ -8,7 +8,7 @@ public class Stages : MonoBehaviour {
 	public int higheststage;
 	public Score Stagescore;
 	public timecontrol time;
-	public b Refresh;
+	public Refresher Refresh;
 	public Text stageshow;
 	public int savescore;
 	public GameObject GameOverScreen;

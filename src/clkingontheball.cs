@@ -27,7 +27,7 @@ public class clkingontheball : MonoBehaviour
 	public static bool Lose;
 
 	[SerializeField]
-	public b Refresh;
+	public Refresher Refresh;
 
 	[NonSerialized]
 	public static int check;

@@ -9,7 +9,7 @@ public class PowerUps : MonoBehaviour {
 	public GameObject ball4;
 	public static int Randompu ;
 	public Score Score;
-	public b Refresh;
+	public Refresher Refresh;
 	public timecontrol TimeControl;
 	public int startime;
 	public int time1;

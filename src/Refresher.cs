@@ -1,6 +1,6 @@
 using UnityEngine;
 [System.Serializable]
-public class b : MonoBehaviour {
+public class Refresher : MonoBehaviour {
 	//Refrences
 	public timecontrol time1;
 	public ChangingColor ChangeC;

@@ -6,7 +6,7 @@ using UnityEngine;
 /// Moves this object beside whichever of four balls is currently red.
 /// </summary>
 [Serializable]
-public class e : MonoBehaviour
+public class Pointer : MonoBehaviour
 {
 	[SerializeField]
 	public GameObject loc1;

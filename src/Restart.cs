@@ -7,7 +7,7 @@ using UnityEngine;
 /// Restart or continue button that fades and loads the named scene.
 /// </summary>
 [Serializable]
-public class r : MonoBehaviour
+public class Restart : MonoBehaviour
 {
 	public string scene;
 
