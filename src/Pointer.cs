@@ -53,14 +53,14 @@ public class Pointer : MonoBehaviour
 		red2 = (int)((clkingontheball)ball2.GetComponent(typeof(clkingontheball))).red;
 		red3 = (int)((clkingontheball)ball3.GetComponent(typeof(clkingontheball))).red;
 		red4 = (int)((clkingontheball)ball4.GetComponent(typeof(clkingontheball))).red;
-		R();
+		StandBesideRed();
 	}
 
 	/// <summary>
 	/// Checks in order 1 to 4 and stops at the first red ball, so if several are red the lowest
 	/// numbered wins; if none are, the object stays where it was.
 	/// </summary>
-	public virtual void R()
+	public virtual void StandBesideRed()
 	{
 		if (red1 == 1)
 		{

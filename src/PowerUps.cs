@@ -26,7 +26,7 @@ public class PowerUps : MonoBehaviour {
 	// Use this for initialization
 	public  void  Start (){
 		tutorials = PlayerPrefs.GetInt ("First Play",0);
-		sTARTIME ();
+		StartTime ();
 
 	}
 
@@ -112,7 +112,7 @@ public class PowerUps : MonoBehaviour {
 			P1 ();
 		} else if (Randompu == 1) {
 			TimeControl.time2 = TimeControl.time2 + 5;
-			clkingontheball.PP = 1;
+			clkingontheball.addedTime = 1;
 			gameObject.SetActive (false);
 		}else if (Randompu == 2 ) {
 			frezetime =1;
@@ -130,7 +130,7 @@ public class PowerUps : MonoBehaviour {
 	//------------ POWERUPS
 
 	// Start Time
-	public  void  sTARTIME (){
+	public  void  StartTime (){
 		// Whole seconds since the game started.
 		startime = ((int)(Time.time));
 	}

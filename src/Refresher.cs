@@ -31,7 +31,7 @@ public class Refresher : MonoBehaviour {
 			PlayerPrefs.SetInt ("Watched Ads", 2);
 			clkingontheball.check = 0;
 			clkingontheball.Lose = false;
-			Stages.a = 0;
+			Stages.gameOverShown = 0;
 			Refresh();
 			// The reward adds 15 to the time limit.
 			time1.time2 = time1.time2 +15;
@@ -57,7 +57,7 @@ public class Refresher : MonoBehaviour {
 			ChangeP.CP ();
 			// Gives a 1 in 20 chance of a power-up, and only when no power-up is active.
 			powerups = Random.Range (1, 21);
-			if ((powerups2.GetComponent (typeof(PowerUps)) as PowerUps).frezetime == 0 && clkingontheball.powerup == 1 && clkingontheball.PP == 0 && powerups == 1) {
+			if ((powerups2.GetComponent (typeof(PowerUps)) as PowerUps).frezetime == 0 && clkingontheball.powerup == 1 && clkingontheball.addedTime == 0 && powerups == 1) {
 				powerups2.SetActive (true);
 				(powerups2.GetComponent (typeof(PowerUps)) as PowerUps).OnEnable ();
 					

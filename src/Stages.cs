@@ -16,7 +16,7 @@ public class Stages : MonoBehaviour {
 	public GameObject adscreen;
 	public int watchedad;
 	public int ready;
-	public static int a;
+	public static int gameOverShown;
 	public int changclicked;
 	public int mode;
 	//Music-----------
@@ -24,7 +24,7 @@ public class Stages : MonoBehaviour {
 	// Use this for initialization
 	public  void  Start (){
 		music = GameObject.Find ("Music");
-		a = 0;
+		gameOverShown = 0;
 		clkingontheball.Lose = false;
 		// Clears the ad state so each scene load can offer the reward ad once.
 		PlayerPrefs.SetInt ("Watched Ads", 0);
@@ -99,7 +99,7 @@ public class Stages : MonoBehaviour {
 				adscreen.SetActive (true);
 				Time.timeScale = 0;
 			} else if (watchedad != 1) {
-				a = 1;
+				gameOverShown = 1;
 				clkingontheball.Lose = true;
 				GameOverScreen.SetActive (true);
 			}

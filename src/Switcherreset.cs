@@ -41,7 +41,7 @@ public class Switcherreset : MonoBehaviour
 	/// Called by the "no" button; x 4.86 differs slightly from the 4.91 used by the other
 	/// switchers.
 	/// </summary>
-	public virtual void offf()
+	public virtual void off()
 	{
 		float x = 4.86f;
 		Vector3 position = switcher.transform.position;

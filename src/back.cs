@@ -37,7 +37,7 @@ public class back : MonoBehaviour
 			Time.timeScale = 1f;
 			x = 0;
 		}
-		else if (Input.GetKeyDown(KeyCode.Escape) && x == 0 && Stages.a == 1 && mainmenu == 0)
+		else if (Input.GetKeyDown(KeyCode.Escape) && x == 0 && Stages.gameOverShown == 1 && mainmenu == 0)
 		{
 			global::UnityEngine.SceneManagement.SceneManager.LoadScene("Scenes/0");
 		}

@@ -42,7 +42,7 @@ public class clkingontheball : MonoBehaviour
 	public static int powerup;
 
 	[NonSerialized]
-	public static int PP;
+	public static int addedTime;
 
 	[SerializeField]
 	public GameObject powerup2;
@@ -185,15 +185,15 @@ public class clkingontheball : MonoBehaviour
 	}
 
 	/// <summary>
-	/// PP latches power-up 1 so its two-second display continues even after clicked is cleared.
+	/// addedTime latches power-up 1 so its two-second display continues even after clicked is cleared.
 	/// </summary>
 	public virtual IEnumerator P3()
 	{
 		if (PowerUps.Randompu == 1 && powerup3.clicked == 1)
 		{
-			PP = 1;
+			addedTime = 1;
 		}
-		if (PP == 1)
+		if (addedTime == 1)
 		{
 			p3Running = true;
 			int num = 1;
@@ -210,7 +210,7 @@ public class clkingontheball : MonoBehaviour
 			color3.a = num4 = num3;
 			Color color4;
 			((SpriteRenderer)powerup3.go2.GetComponent(typeof(SpriteRenderer))).color = color4 = color3;
-			PP = 0;
+			addedTime = 0;
 			p3Running = false;
 		}
 	}

@@ -37,7 +37,7 @@ public class reset : MonoBehaviour
 		if (no == 1 && yes == 0)
 		{
 			Hide.SetActive(false);
-			this.Switcherreset.offf();
+			this.Switcherreset.off();
 		}
 	}
 }
