@@ -68,61 +68,45 @@ public class Pointer : MonoBehaviour
 			// at x 1.1, with y matched exactly.
 			float num = loc1.transform.position.x - 0.9f;
 			Vector3 position = base.transform.position;
-			float num2;
-			position.x = num2 = num;
-			Vector3 vector;
-			base.transform.position = vector = position;
+			position.x = num;
+			base.transform.position = position;
 			num = loc1.transform.position.y;
 			Vector3 position2 = base.transform.position;
-			float num3;
-			position2.y = num3 = num;
-			Vector3 vector2;
-			base.transform.position = vector2 = position2;
+			position2.y = num;
+			base.transform.position = position2;
 		}
 		else if (red2 == 1)
 		{
 			float num4 = loc2.transform.position.x - 0.9f;
 			Vector3 position3 = base.transform.position;
-			float num5;
-			position3.x = num5 = num4;
-			Vector3 vector3;
-			base.transform.position = vector3 = position3;
+			position3.x = num4;
+			base.transform.position = position3;
 			num4 = loc2.transform.position.y;
 			Vector3 position4 = base.transform.position;
-			float num6;
-			position4.y = num6 = num4;
-			Vector3 vector4;
-			base.transform.position = vector4 = position4;
+			position4.y = num4;
+			base.transform.position = position4;
 		}
 		else if (red3 == 1)
 		{
 			float num7 = loc3.transform.position.x - 0.9f;
 			Vector3 position5 = base.transform.position;
-			float num8;
-			position5.x = num8 = num7;
-			Vector3 vector5;
-			base.transform.position = vector5 = position5;
+			position5.x = num7;
+			base.transform.position = position5;
 			num7 = loc3.transform.position.y;
 			Vector3 position6 = base.transform.position;
-			float num9;
-			position6.y = num9 = num7;
-			Vector3 vector6;
-			base.transform.position = vector6 = position6;
+			position6.y = num7;
+			base.transform.position = position6;
 		}
 		else if (red4 == 1)
 		{
 			float num10 = loc4.transform.position.x - 0.9f;
 			Vector3 position7 = base.transform.position;
-			float num11;
-			position7.x = num11 = num10;
-			Vector3 vector7;
-			base.transform.position = vector7 = position7;
+			position7.x = num10;
+			base.transform.position = position7;
 			num10 = loc4.transform.position.y;
 			Vector3 position8 = base.transform.position;
-			float num12;
-			position8.y = num12 = num10;
-			Vector3 vector8;
-			base.transform.position = vector8 = position8;
+			position8.y = num10;
+			base.transform.position = position8;
 		}
 	}
 }

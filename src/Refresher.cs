@@ -57,9 +57,9 @@ public class Refresher : MonoBehaviour {
 			ChangeP.CP ();
 			// Gives a 1 in 20 chance of a power-up, and only when no power-up is active.
 			powerups = Random.Range (1, 21);
-			if ((powerups2.GetComponent (typeof(PowerUps)) as PowerUps).frezetime == 0 && clkingontheball.powerup == 1 && clkingontheball.addedTime == 0 && powerups == 1) {
+			if (powerups2.GetComponent<PowerUps> ().frezetime == 0 && clkingontheball.powerup == 1 && clkingontheball.addedTime == 0 && powerups == 1) {
 				powerups2.SetActive (true);
-				(powerups2.GetComponent (typeof(PowerUps)) as PowerUps).OnEnable ();
+				powerups2.GetComponent<PowerUps> ().OnEnable ();
 					
 			}
 		}

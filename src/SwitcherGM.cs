@@ -23,25 +23,21 @@ public class SwitcherGM : MonoBehaviour
 		// Values other than 0 or 1 leave the knob and colour as placed in the scene.
 		if (on == 0)
 		{
-			((SpriteRenderer)button.GetComponent(typeof(SpriteRenderer))).color = new Color(0.48f, 0.48f, 0.48f);
+			button.GetComponent<SpriteRenderer>().color = new Color(0.48f, 0.48f, 0.48f);
 			// Knob x of 4.91 is the off position and 6.52 the on position; these must match the
 			// other switchers.
 			float x = 4.91f;
 			Vector3 position = switcher.transform.position;
-			float num;
-			position.x = num = x;
-			Vector3 vector;
-			switcher.transform.position = vector = position;
+			position.x = x;
+			switcher.transform.position = position;
 		}
 		else if (on == 1)
 		{
-			((SpriteRenderer)button.GetComponent(typeof(SpriteRenderer))).color = new Color(0.98f, 0.18f, 0.23f);
+			button.GetComponent<SpriteRenderer>().color = new Color(0.98f, 0.18f, 0.23f);
 			float x2 = 6.52f;
 			Vector3 position2 = switcher.transform.position;
-			float num2;
-			position2.x = num2 = x2;
-			Vector3 vector2;
-			switcher.transform.position = vector2 = position2;
+			position2.x = x2;
+			switcher.transform.position = position2;
 		}
 	}
 
@@ -57,25 +53,21 @@ public class SwitcherGM : MonoBehaviour
 	{
 		if (on == 1)
 		{
-			((SpriteRenderer)button.GetComponent(typeof(SpriteRenderer))).color = new Color(0.48f, 0.48f, 0.48f);
+			button.GetComponent<SpriteRenderer>().color = new Color(0.48f, 0.48f, 0.48f);
 			float x = 4.91f;
 			Vector3 position = switcher.transform.position;
-			float num;
-			position.x = num = x;
-			Vector3 vector;
-			switcher.transform.position = vector = position;
+			position.x = x;
+			switcher.transform.position = position;
 			on = 0;
 			PlayerPrefs.SetInt("Game Music", on);
 		}
 		else if (on == 0)
 		{
-			((SpriteRenderer)button.GetComponent(typeof(SpriteRenderer))).color = new Color(0.98f, 0.18f, 0.23f);
+			button.GetComponent<SpriteRenderer>().color = new Color(0.98f, 0.18f, 0.23f);
 			float x2 = 6.52f;
 			Vector3 position2 = switcher.transform.position;
-			float num2;
-			position2.x = num2 = x2;
-			Vector3 vector2;
-			switcher.transform.position = vector2 = position2;
+			position2.x = x2;
+			switcher.transform.position = position2;
 			on = 1;
 			PlayerPrefs.SetInt("Game Music", on);
 		}

@@ -29,11 +29,9 @@ public class Switcherreset : MonoBehaviour
 	{
 		float x = 6.52f;
 		Vector3 position = switcher.transform.position;
-		float num;
-		position.x = num = x;
-		Vector3 vector;
-		switcher.transform.position = vector = position;
-		((SpriteRenderer)button.GetComponent(typeof(SpriteRenderer))).color = new Color(0.98f, 0.18f, 0.23f);
+		position.x = x;
+		switcher.transform.position = position;
+		button.GetComponent<SpriteRenderer>().color = new Color(0.98f, 0.18f, 0.23f);
 		this.reset.SetActive(true);
 	}
 
@@ -45,10 +43,8 @@ public class Switcherreset : MonoBehaviour
 	{
 		float x = 4.86f;
 		Vector3 position = switcher.transform.position;
-		float num;
-		position.x = num = x;
-		Vector3 vector;
-		switcher.transform.position = vector = position;
-		((SpriteRenderer)button.GetComponent(typeof(SpriteRenderer))).color = new Color(0.48f, 0.48f, 0.48f);
+		position.x = x;
+		switcher.transform.position = position;
+		button.GetComponent<SpriteRenderer>().color = new Color(0.48f, 0.48f, 0.48f);
 	}
 }

@@ -40,23 +40,17 @@ public class TutScreen2 : MonoBehaviour
 	{
 		Screen2.SetActive(false);
 		int num = 1;
-		Color color = ((SpriteRenderer)go1.GetComponent(typeof(SpriteRenderer))).color;
-		float num2;
-		color.a = num2 = num;
-		Color color2;
-		((SpriteRenderer)go1.GetComponent(typeof(SpriteRenderer))).color = color2 = color;
+		Color color = go1.GetComponent<SpriteRenderer>().color;
+		color.a = num;
+		go1.GetComponent<SpriteRenderer>().color = color;
 		int num3 = 1;
-		Color color3 = ((SpriteRenderer)go2.GetComponent(typeof(SpriteRenderer))).color;
-		float num4;
-		color3.a = num4 = num3;
-		Color color4;
-		((SpriteRenderer)go2.GetComponent(typeof(SpriteRenderer))).color = color4 = color3;
+		Color color3 = go2.GetComponent<SpriteRenderer>().color;
+		color3.a = num3;
+		go2.GetComponent<SpriteRenderer>().color = color3;
 		int num5 = 1;
-		Color color5 = ((SpriteRenderer)go3.GetComponent(typeof(SpriteRenderer))).color;
-		float num6;
-		color5.a = num6 = num5;
-		Color color6;
-		((SpriteRenderer)go3.GetComponent(typeof(SpriteRenderer))).color = color6 = color5;
+		Color color5 = go3.GetComponent<SpriteRenderer>().color;
+		color5.a = num5;
+		go3.GetComponent<SpriteRenderer>().color = color5;
 		// The wait only runs when an overlay is assigned; WaitForSeconds uses scaled time, so it
 		// must come before timeScale is set to zero or it would never finish.
 		if (wait != null)
@@ -74,23 +68,17 @@ public class TutScreen2 : MonoBehaviour
 	public virtual void OnMouseDown()
 	{
 		float num = 0.39f;
-		Color color = ((SpriteRenderer)go1.GetComponent(typeof(SpriteRenderer))).color;
-		float num2;
-		color.a = num2 = num;
-		Color color2;
-		((SpriteRenderer)go1.GetComponent(typeof(SpriteRenderer))).color = color2 = color;
+		Color color = go1.GetComponent<SpriteRenderer>().color;
+		color.a = num;
+		go1.GetComponent<SpriteRenderer>().color = color;
 		num = 0.39f;
-		Color color3 = ((SpriteRenderer)go2.GetComponent(typeof(SpriteRenderer))).color;
-		float num3;
-		color3.a = num3 = num;
-		Color color4;
-		((SpriteRenderer)go2.GetComponent(typeof(SpriteRenderer))).color = color4 = color3;
+		Color color3 = go2.GetComponent<SpriteRenderer>().color;
+		color3.a = num;
+		go2.GetComponent<SpriteRenderer>().color = color3;
 		num = 0.39f;
-		Color color5 = ((SpriteRenderer)go3.GetComponent(typeof(SpriteRenderer))).color;
-		float num4;
-		color5.a = num4 = num;
-		Color color6;
-		((SpriteRenderer)go3.GetComponent(typeof(SpriteRenderer))).color = color6 = color5;
+		Color color5 = go3.GetComponent<SpriteRenderer>().color;
+		color5.a = num;
+		go3.GetComponent<SpriteRenderer>().color = color5;
 		Screen.SetActive(false);
 		Screen2.SetActive(true);
 		Time.timeScale = 1f;

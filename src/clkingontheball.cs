@@ -116,7 +116,7 @@ public class clkingontheball : MonoBehaviour
 		// doubled, while another ball adds one point and one heart.
 		if (red == 1f && other == 0f)
 		{
-			((AudioSource)reds.GetComponent(typeof(AudioSource))).Play();
+			reds.GetComponent<AudioSource>().Play();
 			this.Score.score = this.Score.score - powerup;
 			this.Refresh.Refresh();
 			lifetimescore++;
@@ -124,7 +124,7 @@ public class clkingontheball : MonoBehaviour
 		}
 		else if (other == 1f && red == 0f)
 		{
-			((AudioSource)others.GetComponent(typeof(AudioSource))).Play();
+			others.GetComponent<AudioSource>().Play();
 			this.Score.score = this.Score.score + 1;
 			this.Score.hearts = this.Score.hearts + 1;
 			print(RuntimeServices.op_Addition("Heart: ", this.Score.hearts));
@@ -145,11 +145,9 @@ public class clkingontheball : MonoBehaviour
 			powerup2.SetActive(false);
 			yield return new WaitForSeconds(5);
 			float num = 0.39f;
-			Color color = ((SpriteRenderer)powerup3.go1.GetComponent(typeof(SpriteRenderer))).color;
-			float num2;
-			color.a = num2 = num;
-			Color color2;
-			((SpriteRenderer)powerup3.go1.GetComponent(typeof(SpriteRenderer))).color = color2 = color;
+			Color color = powerup3.go1.GetComponent<SpriteRenderer>().color;
+			color.a = num;
+			powerup3.go1.GetComponent<SpriteRenderer>().color = color;
 			powerup = 1;
 			puRunning = false;
 		}
@@ -164,19 +162,15 @@ public class clkingontheball : MonoBehaviour
 		{
 			p2Running = true;
 			int num = 1;
-			Color color = ((SpriteRenderer)powerup3.go3.GetComponent(typeof(SpriteRenderer))).color;
-			float num2;
-			color.a = num2 = num;
-			Color color2;
-			((SpriteRenderer)powerup3.go3.GetComponent(typeof(SpriteRenderer))).color = color2 = color;
+			Color color = powerup3.go3.GetComponent<SpriteRenderer>().color;
+			color.a = num;
+			powerup3.go3.GetComponent<SpriteRenderer>().color = color;
 			powerup3.frezetime = 1;
 			yield return new WaitForSeconds(3);
 			float num3 = 0.39f;
-			Color color3 = ((SpriteRenderer)powerup3.go3.GetComponent(typeof(SpriteRenderer))).color;
-			float num4;
-			color3.a = num4 = num3;
-			Color color4;
-			((SpriteRenderer)powerup3.go3.GetComponent(typeof(SpriteRenderer))).color = color4 = color3;
+			Color color3 = powerup3.go3.GetComponent<SpriteRenderer>().color;
+			color3.a = num3;
+			powerup3.go3.GetComponent<SpriteRenderer>().color = color3;
 			powerup3.frezetime = 0;
 			powerup3.clicked = 0;
 			powerup2.SetActive(false);
@@ -197,19 +191,15 @@ public class clkingontheball : MonoBehaviour
 		{
 			p3Running = true;
 			int num = 1;
-			Color color = ((SpriteRenderer)powerup3.go2.GetComponent(typeof(SpriteRenderer))).color;
-			float num2;
-			color.a = num2 = num;
-			Color color2;
-			((SpriteRenderer)powerup3.go2.GetComponent(typeof(SpriteRenderer))).color = color2 = color;
+			Color color = powerup3.go2.GetComponent<SpriteRenderer>().color;
+			color.a = num;
+			powerup3.go2.GetComponent<SpriteRenderer>().color = color;
 			yield return new WaitForSeconds(2);
 			powerup3.clicked = 0;
 			float num3 = 0.39f;
-			Color color3 = ((SpriteRenderer)powerup3.go2.GetComponent(typeof(SpriteRenderer))).color;
-			float num4;
-			color3.a = num4 = num3;
-			Color color4;
-			((SpriteRenderer)powerup3.go2.GetComponent(typeof(SpriteRenderer))).color = color4 = color3;
+			Color color3 = powerup3.go2.GetComponent<SpriteRenderer>().color;
+			color3.a = num3;
+			powerup3.go2.GetComponent<SpriteRenderer>().color = color3;
 			addedTime = 0;
 			p3Running = false;
 		}
